@@ -47,7 +47,7 @@ public partial class Counsellor_Default : System.Web.UI.Page
         }
         fac.Technologies = t.Length > 0 ? t.Remove(t.Length - 1) : t;
         Center c = new Center();
-        c.center_id = 1;
+        c.center_id = Convert.ToInt32(Session["centerid"].ToString());
         fac.center = c;
         fac.Add();
         FillFaculty();
