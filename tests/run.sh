@@ -10,6 +10,9 @@ check() {
     if echo "$2" | grep -q "$3"; then pass=$((pass + 1)); else fail=$((fail + 1)); echo "FAILED: $1"; fi
 }
 get() { curl -s -b $J -c $J "$U/$@"; }
+# the batch grid as text, a row's colour first
+rows() { get Counsellor/Batches.aspx | sed -n '/<table/,/table>/{s/<tr style="background-color:\([A-Za-z]*\);">/\1/; s/<[^>]*>/ /g; p}' | tr -s ' \t\r\n' ' '; }
+call() { curl -s -H 'Content-Type: application/json' -d "$2" $U/Counsellor/Batches.aspx/$1 >/dev/null; }
 
 check "no sign-in: the faculty page says so" "$(get Center/Default.aspx)" "Your session is expired"
 get "stubs/SignIn.aspx?center=2" >/dev/null
@@ -20,6 +23,15 @@ p=$(get Center/Default.aspx $state -d 'txtfname=Ann+Lee&txtuname=ann&tech=1&tech
 check "adding a member says so" "$p" "Faculty Added..."
 check "the new member is in the centre's grid" "$(echo "$p" | tr -d '\n\t')" "<td>Ann Lee</td><td>ann</td><td>C#,SQL</td>"
 check "the text boxes are emptied" "$(echo "$p" | grep -c 'type="text".*value=')" "^0$"
+check "centre 2's batches, in their colours" "$(rows)" "Status DarkTurquoise B4 NO Continue MediumPurple B5 NO Completed $"
+
+get "stubs/SignIn.aspx?center=1" >/dev/null
+check "centre 1's batches, in their colours" "$(rows)" "Status LightPink B1 NO On Hold LightBlue B2 YES On Hold Yellow B3 YES Continue $"
+call changeBatchStatus '{"bid": 1, "status": "On Hold", "center": 1, "isSchedule": false}'
+check "changeBatchStatus schedules the batch" "$(rows)" "LightBlue B1 YES On Hold"
+call changeBatchStatusToContinue '{"bid": 2, "status": "Continue"}'
+check "changeBatchStatusToContinue continues the batch" "$(rows)" "Yellow B2 YES Continue"
+check "no session: back to the Center cookie's page" "$(curl -s -o /dev/null -w %{redirect_url} -b Center=stubs/SignIn.aspx $U/Counsellor/Batches.aspx)" "/stubs/SignIn.aspx$"
 
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]
