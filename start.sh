@@ -2,8 +2,8 @@
 # Serves src/ on 127.0.0.1:8080; stop it with: kill $(cat run/*.pid)
 set -e
 cd "$(dirname "$0")"
-apt-get update -q >/dev/null
-apt-get install -qy mono-fastcgi-server4 mono-mcs libmono-system-web-extensions4.0-cil libmono-sqlite4.0-cil sqlite3 nginx >/dev/null
+P="mono-fastcgi-server4 mono-mcs libmono-system-web-extensions4.0-cil libmono-sqlite4.0-cil sqlite3 nginx"
+apt-get install -qy $P >/dev/null || { apt-get update -q && apt-get install -qy $P >/dev/null; }
 [ -f src/App_Data/center.db ] || sqlite3 src/App_Data/center.db < src/App_Data/schema.sql
 mkdir -p run
 fastcgi-mono-server4 /applications=/:"$PWD/src" /socket=tcp:127.0.0.1:9000 > run/mono.log 2>&1 &
