@@ -19,6 +19,6 @@ public class Batch
 
     public void ChangeToContinue()
     {
-        Db.Run("UPDATE Batch SET BatchStatus = @p0 WHERE BatchId = @p1", BatchStatus, BatchId);
+        Db.Run("UPDATE Batch SET BatchStatus = @p0 WHERE BatchId = @p1 AND center_id = @p2", BatchStatus, BatchId, center.center_id);
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Data;
+using System.Security.Cryptography;
 
 public class Faculty
 {
@@ -10,7 +12,8 @@ public class Faculty
 
     public void Add()
     {
-        Db.Run("INSERT INTO Faculty VALUES(@p0, @p1, @p2, @p3, @p4)", FacName, Uname, Pass, Technologies, center.center_id);
+        Rfc2898DeriveBytes hash = new Rfc2898DeriveBytes(Pass, 16, 10000);
+        Db.Run("INSERT INTO Faculty VALUES(@p0, @p1, @p2, @p3, @p4)", FacName, Uname, Convert.ToBase64String(hash.Salt) + ":" + Convert.ToBase64String(hash.GetBytes(32)), Technologies, center.center_id);
     }
 
     public DataTable AllFaculty(int centerId)

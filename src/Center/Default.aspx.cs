@@ -33,9 +33,13 @@ public partial class Counsellor_Default : System.Web.UI.Page
     }
     protected void btnAdd_Click(object sender, EventArgs e)
     {
+        if (Session["centerid"] == null)
+        {
+            return;
+        }
         fac.FacName = txtfname.Text;
         fac.Uname = txtuname.Text;
-        fac.Pass = "123";
+        fac.Pass = Guid.NewGuid().ToString("N").Substring(0, 12);
         string t = "";
         foreach (ListItem l in tech.Items)
         {
@@ -52,7 +56,7 @@ public partial class Counsellor_Default : System.Web.UI.Page
         fac.Add();
         FillFaculty();
         Label1.Visible = true;
-        Label1.Text = "Faculty Added...";
+        Label1.Text = "Faculty Added... Password: " + fac.Pass;
         txtfname.Text = "";
         txtuname.Text = "";
         foreach (ListItem l in tech.Items)

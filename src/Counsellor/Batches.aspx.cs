@@ -36,11 +36,11 @@ public partial class Counsellor_Batches : System.Web.UI.Page
         GridView1.DataBind();
     }
 
-    [WebMethod]
+    [WebMethod(EnableSession = true)]
     public static string changeBatchStatus(int bid, string status,int center,bool isSchedule)
     {
         Center c = new Center();
-        c.center_id = center;
+        c.center_id = Convert.ToInt32(HttpContext.Current.Session["centerid"].ToString());
         Batch b = new Batch();
         b.center = c;
         b.BatchId = bid;
@@ -49,10 +49,13 @@ public partial class Counsellor_Batches : System.Web.UI.Page
         b.ChangeStatus();
         return "successfully Changed batch Status";
     }
-    [WebMethod]
+    [WebMethod(EnableSession = true)]
     public static string changeBatchStatusToContinue(int bid, string status)
     {
+        Center c = new Center();
+        c.center_id = Convert.ToInt32(HttpContext.Current.Session["centerid"].ToString());
         Batch b = new Batch();
+        b.center = c;
         b.BatchId = bid;
         b.BatchStatus = status;
         b.ChangeToContinue();
