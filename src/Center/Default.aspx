@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="Default.aspx.cs" Inherits="Counsellor_Default" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="Default.aspx.cs" Inherits="Center_Default" %>
 <form runat="server">
 Name <asp:TextBox ID="txtfname" runat="server" />
 User name <asp:TextBox ID="txtuname" runat="server" />

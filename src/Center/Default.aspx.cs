@@ -4,7 +4,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
-public partial class Counsellor_Default : System.Web.UI.Page
+public partial class Center_Default : System.Web.UI.Page
 {
     Faculty fac = new Faculty();
     protected void Page_Load(object sender, EventArgs e)
