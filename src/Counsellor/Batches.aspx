@@ -7,10 +7,10 @@
 <Columns>
 <asp:BoundField DataField="BatchName" HeaderText="Batch" />
 <asp:TemplateField HeaderText="Scheduled"><ItemTemplate>
-<asp:HyperLink ID="LinkButton1" runat="server" NavigateUrl="#" Text='<%# Eval("isSchedule") %>' onclick='<%# "PageMethods.changeBatchStatus(" + Eval("BatchId") + ", \"" + Eval("BatchStatus") + "\", +centerHd.value, " + Eval("isSchedule").ToString().ToLower() + ", done); return false" %>' />
+<asp:HyperLink ID="lnkSchedule" runat="server" NavigateUrl="#" Text='<%# Eval("isSchedule") %>' onclick='<%# "PageMethods.changeBatchStatus(" + Eval("BatchId") + ", \"" + Eval("BatchStatus") + "\", +centerHd.value, " + Eval("isSchedule").ToString().ToLower() + ", done); return false" %>' />
 </ItemTemplate></asp:TemplateField>
 <asp:TemplateField HeaderText="Status"><ItemTemplate>
-<asp:LinkButton ID="linkbuton2" runat="server" Text='<%# Eval("BatchStatus") %>' OnClientClick='<%# "PageMethods.changeBatchStatusToContinue(" + Eval("BatchId") + ", \"Continue\", done); return false" %>' />
+<asp:LinkButton ID="lnkStatus" runat="server" Text='<%# Eval("BatchStatus") %>' OnClientClick='<%# "PageMethods.changeBatchStatusToContinue(" + Eval("BatchId") + ", \"Continue\", done); return false" %>' />
 </ItemTemplate></asp:TemplateField>
 </Columns>
 </asp:GridView>

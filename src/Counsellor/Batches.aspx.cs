@@ -69,8 +69,8 @@ public partial class Counsellor_Batches : System.Web.UI.Page
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            HyperLink h = (HyperLink)e.Row.FindControl("LinkButton1");
-            LinkButton l = (LinkButton)e.Row.FindControl("linkbuton2");
+            HyperLink h = (HyperLink)e.Row.FindControl("lnkSchedule");
+            LinkButton l = (LinkButton)e.Row.FindControl("lnkStatus");
             if (h.Text == "False" && l.Text == "On Hold")
             {
                 e.Row.BackColor = Color.LightPink;
